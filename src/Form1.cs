@@ -5,7 +5,7 @@ namespace GPAutoPDFInvoices
 {
     public partial class Form1 : Form
     {
-        InputFile imputFile;
+        InputFile inputFile;
         Service wsActivate;
 
         public Form1()
@@ -15,10 +15,10 @@ namespace GPAutoPDFInvoices
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            imputFile = new InputFile(this);
-            if (imputFile.load())
+            inputFile = new InputFile(this);
+            if (inputFile.load())
             {
-                InvoiceLayout il = imputFile.Layout;
+                InvoiceLayout il = inputFile.Layout;
                 lblLayout.Text = "Invoice layout: " + il.sHdrS1Text + Environment.NewLine
                     + "Header boxes: " + fnCount(il.arrHdrS1Boxes) + ", " + fnCount(il.arrHdrS2Boxes) + ", " + fnCount(il.arrHdrS3Boxes) + Environment.NewLine
                     + "Detail boxes: " + fnCount(il.arrDtlS1Boxes) + Environment.NewLine
@@ -27,7 +27,7 @@ namespace GPAutoPDFInvoices
             }
             else
             {
-                lblLayout.Text = "InvoiceLayout.xml could not be loaded: " + imputFile.sError;
+                lblLayout.Text = "InvoiceLayout.xml could not be loaded: " + inputFile.sError;
             }
             wsActivate = new Service();
             wsActivate.GetCurrentDateTimeCompleted += new GetCurrentDateTimeCompletedEventHandler(wsActivate_GetCurrentDateTimeCompleted);

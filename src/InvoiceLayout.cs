@@ -14,7 +14,7 @@ namespace GPAutoPDFInvoices
         //  It is dependant on an XML File called InvoiceLayout.xml which must be located in the
         //  App Path of the running executable.
         //
-        //  This class is  initialized by the loader imputFile.load() in InputFile.cs
+        //  This class is  initialized by the loader inputFile.load() in InputFile.cs
         //  
         //  The Layout file itself consists of several Layout 'Sections'. The Header Section and 
         //  Detail Section are required and all other Sections are optional.
