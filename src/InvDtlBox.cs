@@ -61,14 +61,14 @@ namespace GPAutoPDFInvoices
             Boolean blReturn = true;
             // The box is read from the node after the one passed in, not from that node itself. If
             // nothing follows it, NextSibling is null and the next line throws.
-            XmlNode xnNoode = xnNode.NextSibling;
+            XmlNode xnBoxNode = xnNode.NextSibling;
             // When the node has no children, every field keeps its earlier value.
-            if (xnNoode.HasChildNodes == true)
+            if (xnBoxNode.HasChildNodes == true)
             {
                 // Children are taken by position, not looked up by name, so the layout file must
                 // list all eighteen elements in this order. A missing element makes a later
                 // NextSibling null and throws.
-                XmlNode xnBoxText = xnNoode.FirstChild;
+                XmlNode xnBoxText = xnBoxNode.FirstChild;
                 XmlNode xnBoxFieldNo = xnBoxText.NextSibling;
                 XmlNode xnBoxFontName = xnBoxFieldNo.NextSibling;
                 XmlNode xnBoxFontSize = xnBoxFontName.NextSibling;
