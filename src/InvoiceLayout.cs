@@ -143,24 +143,24 @@ namespace GPAutoPDFInvoices
             // There is only one image file per layout. We do not use a For statement to validate number of these nodes as it is currently unssupported.
             if (N.HasChildNodes)
             {
-                System.Xml.XmlNode NianStartX, NianStartY, NianFileName;
-                NianStartX = N.FirstChild;
-                NianStartY = NianStartX.NextSibling;
-                NianFileName = NianStartY.NextSibling;
+                System.Xml.XmlNode NLogoStartX, NLogoStartY, NLogoFileName;
+                NLogoStartX = N.FirstChild;
+                NLogoStartY = NLogoStartX.NextSibling;
+                NLogoFileName = NLogoStartY.NextSibling;
 
-                if (NianStartX.Name == "LOGO_STARTPOINT_X")
+                if (NLogoStartX.Name == "LOGO_STARTPOINT_X")
                 {
                     // Convert.ToInt32 on a string accepts only whole numbers. A value such as
                     // "10.5" throws FormatException.
-                    iLogoX = Convert.ToInt32(NianStartX.FirstChild.Value);
+                    iLogoX = Convert.ToInt32(NLogoStartX.FirstChild.Value);
                 }
-                if (NianStartY.Name == "LOGO_STARTPOINT_Y")
+                if (NLogoStartY.Name == "LOGO_STARTPOINT_Y")
                 {
-                    iLogoY = Convert.ToInt32(NianStartY.FirstChild.Value);
+                    iLogoY = Convert.ToInt32(NLogoStartY.FirstChild.Value);
                 }
-                if (NianFileName.Name == "LOGO_FILE_NAME")
+                if (NLogoFileName.Name == "LOGO_FILE_NAME")
                 {
-                    sLogoFile = NianFileName.FirstChild.Value;
+                    sLogoFile = NLogoFileName.FirstChild.Value;
                 }
             }
 
